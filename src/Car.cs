@@ -5,8 +5,8 @@ public class Car : MonoBehaviour {
 	public TRack track;
 	public Transform targetWaypoint;
 	private Vector3 velocity = Vector3.zero;
-	public System.Object thisPosition;
-	public System.Object targetPosition;
+	public Vector3 thisPosition;
+	public Vector3 targetPosition;
 	public System.Single smoothTime = 0.1f;
 	public System.Single maxVelocity = 1;
 	public System.Single distanceCheck;
@@ -25,11 +25,11 @@ public class Car : MonoBehaviour {
 		
 		// Damps from the position read this frame, so velocity carries over between frames and
 		// maxVelocity caps the speed of approach.
-		transform.position = Vector3.SmoothDamp((Vector3)thisPosition, (Vector3)targetPosition, ref velocity, smoothTime, maxVelocity);
+		transform.position = Vector3.SmoothDamp(thisPosition, targetPosition, ref velocity, smoothTime, maxVelocity);
 		
 		transform.LookAt(targetWaypoint.position);
 		
-		distanceCheck = Vector3.Distance((Vector3)thisPosition, (Vector3)targetPosition);
+		distanceCheck = Vector3.Distance(thisPosition, targetPosition);
 		
 		// The distance is measured before this frame's move.
 		if (distanceCheck < 4)
