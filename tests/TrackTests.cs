@@ -28,6 +28,7 @@ public class TrackTests
 			var target = car.targetWaypoint;
 			car.Update();
 			Assert.True(Vector3.Distance(from, car.transform.position) <= car.maxVelocity * Time.deltaTime * 1.0001f);
+			Assert.Equal(Vector3.Normalize(target.position - car.transform.position), car.transform.forward);
 			if (car.targetWaypoint != target)
 			{
 				taken += System.Array.IndexOf(track.trackWaypoints, car.targetWaypoint);
